@@ -1,0 +1,41 @@
+using System.IO;
+using Ionic.Zlib;
+
+namespace TestException {
+	class Program {
+		static void Main(string[] args) {
+			testing();
+		}
+
+
+		/// <summary>
+		/// Returns false once the archive exists and its first line was read back, and true only if
+		/// the file is missing after writing; the line read is discarded.
+		/// </summary>
+		public static bool testing() {
+			string ampZipFilePath = "randomdata.csv.gz";
+			using (FileStream zipFile = new FileStream(ampZipFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+
+			using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Compress))
+			using (StreamWriter zipFileWriter = new StreamWriter(fs))
+
+			using (StreamReader read = new StreamReader("randomdata.csv"))
+				while (!read.EndOfStream) {
+					zipFileWriter.WriteLine(read.ReadLine());
+				}
+
+			// Runs after every using block above is disposed, so the gzip footer has been flushed
+			// to disk before reopening.
+			if (File.Exists(ampZipFilePath)) {
+				using (FileStream zipFile = new FileStream(ampZipFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Decompress))
+				using (StreamReader reader = new StreamReader(fs)) {
+					string header = reader.ReadLine();
+					return false;
+				}
+
+			}
+			return true;
+		}
+	}
+}

@@ -13,8 +13,8 @@ namespace TestException {
 		/// the file is missing after writing; the line read is discarded.
 		/// </summary>
 		public static bool testing() {
-			string ampZipFilePath = "randomdata.csv.gz";
-			using (FileStream zipFile = new FileStream(ampZipFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+			string zipFilePath = "randomdata.csv.gz";
+			using (FileStream zipFile = new FileStream(zipFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
 
 			using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Compress))
 			using (StreamWriter zipFileWriter = new StreamWriter(fs))
@@ -26,8 +26,8 @@ namespace TestException {
 
 			// Runs after every using block above is disposed, so the gzip footer has been flushed
 			// to disk before reopening.
-			if (File.Exists(ampZipFilePath)) {
-				using (FileStream zipFile = new FileStream(ampZipFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			if (File.Exists(zipFilePath)) {
+				using (FileStream zipFile = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Decompress))
 				using (StreamReader reader = new StreamReader(fs)) {
 					string header = reader.ReadLine();

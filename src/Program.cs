@@ -16,8 +16,8 @@ namespace TestException {
 			string zipFilePath = "randomdata.csv.gz";
 			using (FileStream zipFile = new FileStream(zipFilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
 
-			using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Compress))
-			using (StreamWriter zipFileWriter = new StreamWriter(fs))
+			using (GZipStream gzipStream = new GZipStream(zipFile, CompressionMode.Compress))
+			using (StreamWriter zipFileWriter = new StreamWriter(gzipStream))
 
 			using (StreamReader read = new StreamReader("randomdata.csv"))
 				while (!read.EndOfStream) {
@@ -28,8 +28,8 @@ namespace TestException {
 			// to disk before reopening.
 			if (File.Exists(zipFilePath)) {
 				using (FileStream zipFile = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-				using (GZipStream fs = new GZipStream(zipFile, CompressionMode.Decompress))
-				using (StreamReader reader = new StreamReader(fs)) {
+				using (GZipStream gzipStream = new GZipStream(zipFile, CompressionMode.Decompress))
+				using (StreamReader reader = new StreamReader(gzipStream)) {
 					string header = reader.ReadLine();
 					return false;
 				}

@@ -30,7 +30,7 @@ namespace TestException {
 				using (FileStream zipFile = new FileStream(zipFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				using (GZipStream gzipStream = new GZipStream(zipFile, CompressionMode.Decompress))
 				using (StreamReader reader = new StreamReader(gzipStream)) {
-					string header = reader.ReadLine();
+					reader.ReadLine();
 					return false;
 				}
 
